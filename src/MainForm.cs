@@ -1977,6 +1977,7 @@ namespace Identity_Lock_WM
             this.toolBar1.Buttons.Add(this.toolBarButton7);
             this.toolBar1.Buttons.Add(this.toolBarButton8);
             this.toolBar1.Name = "toolBar1";
+            this.toolBar1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.toolBar1.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.toolBar1_ButtonClick);
             // 
             // toolBarButton3

@@ -25,7 +25,7 @@
 #define REG_OPENED_EXISTING_KEY 2
 #define HKEY_CURRENT_USER 0x80000001u
 #define IOCTL_HAL_GET_DEVICEID ((0x101 << 16) | (21 << 2))
-#define MAX_KEYS 64
+#define MAX_KEYS 256
 #define FIRST_HANDLE 0x100u
 #define MAX_DATA 4096
 #define MAX_LINE (3 * MAX_DATA)
@@ -110,23 +110,25 @@ static int store_value(const char *key, const char *name, uint32_t type, const u
     return rename(tmp, path) == 0 ? ERROR_SUCCESS : ERROR_FILE_NOT_FOUND;
 }
 
+/* A key's handle: the same for every opening of the same key, so handles never run out. */
 static int open_key(uint32_t parent, const char *subkey, uint32_t *handle)
 {
-    char hive[16];
+    char hive[16], path[1024];
     const char *base = key_of(parent, hive);
+    uint32_t i;
     if (!base)
         return ERROR_INVALID_HANDLE;
     while (subkey && *subkey == '\\')
         subkey++;
-    for (uint32_t i = 0; i < MAX_KEYS; i++) {
-        if (open_keys[i])
-            continue;
-        open_keys[i] = malloc(strlen(base) + strlen(subkey ? subkey : "") + 2);
-        sprintf(open_keys[i], subkey && *subkey ? "%s\\%s" : "%s", base, subkey);
-        *handle = FIRST_HANDLE + i;
-        return ERROR_SUCCESS;
-    }
-    return ERROR_NOT_SUPPORTED;
+    snprintf(path, sizeof path, subkey && *subkey ? "%s\\%s" : "%s", base, subkey);
+    for (i = 0; i < MAX_KEYS && open_keys[i] && strcasecmp(open_keys[i], path) != 0; i++)
+        ;
+    if (i == MAX_KEYS)
+        return ERROR_NOT_SUPPORTED;
+    if (!open_keys[i])
+        open_keys[i] = strdup(path);
+    *handle = FIRST_HANDLE + i;
+    return ERROR_SUCCESS;
 }
 
 int RegCreateKeyEx(uint32_t hKey, const char *lpSubKey, int reserved, const char *lpClass, int options,
@@ -150,11 +152,8 @@ int RegOpenKeyEx(uint32_t hKey, const char *lpSubKey, int options, int samDesire
 
 int RegCloseKey(uint32_t hKey)
 {
-    if (hKey < FIRST_HANDLE || hKey >= FIRST_HANDLE + MAX_KEYS || !open_keys[hKey - FIRST_HANDLE])
-        return ERROR_INVALID_HANDLE;
-    free(open_keys[hKey - FIRST_HANDLE]);
-    open_keys[hKey - FIRST_HANDLE] = NULL;
-    return ERROR_SUCCESS;
+    char hive[16];
+    return key_of(hKey, hive) ? ERROR_SUCCESS : ERROR_INVALID_HANDLE;
 }
 
 /* The owner name from COREDLL_OWNER as UTF-16LE with its terminating NUL; 0 when it is not set. */

@@ -23,6 +23,7 @@ namespace Identity_Lock_WM.Tests
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private static readonly string RegistryFile = CST.GetFilePath("test-registry");
         private static readonly List<Form> handled = new List<Form>();
+        private static Exception dialogError;
 
         /// <summary>What each message box said, as "caption: text".</summary>
         public static readonly List<string> Shown = new List<string>();
@@ -54,6 +55,10 @@ namespace Identity_Lock_WM.Tests
                     Reset();
                     test();
                     completed = true;
+                    if (dialogError != null)
+                    {
+                        throw dialogError;
+                    }
                 }
                 catch (Exception e)
                 {
@@ -91,6 +96,7 @@ namespace Identity_Lock_WM.Tests
             handled.Clear();
             Answer = DialogResult.OK;
             OnDialog = null;
+            dialogError = null;
         }
 
         private static void AnswerDialogs(object sender, EventArgs e)
@@ -109,9 +115,23 @@ namespace Identity_Lock_WM.Tests
                 }
                 else if (form.Modal && OnDialog != null)
                 {
+                    // run outside this tick, so that the timer answers what the dialog shows
                     handled.Add(form);
-                    OnDialog(form);
+                    form.BeginInvoke(new Action<Form>(RunOnDialog), form);
                 }
+            }
+        }
+
+        private static void RunOnDialog(Form dialog)
+        {
+            try
+            {
+                OnDialog(dialog);
+            }
+            catch (Exception e)
+            {
+                dialogError = e;
+                dialog.Close();
             }
         }
 
@@ -181,6 +201,17 @@ namespace Identity_Lock_WM.Tests
             return Get<Control>(form, control).Visible;
         }
 
+        /// <summary>Closes the program's windows and starts it again, as a new process would.</summary>
+        public static MainForm Restart()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                form.Dispose();
+            }
+            Global.Instance.LoggedIn = false;
+            return Start();
+        }
+
         /// <summary>Starts the program, takes the trial and creates a user through the new user panel.</summary>
         public static MainForm StartAsNewUser(string user, string password)
         {
@@ -208,6 +239,7 @@ namespace Identity_Lock_WM.Tests
             Global.mAllRecs = new System.Collections.ArrayList(records);
             Functions.BlowSaveDataToFile("secret", CST.GetFilePath("alice.pwv"), Functions.RecordOpts.updateRecord);
             Login(form, "alice", "secret");
+            Shown.Clear();
             return form;
         }
 

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -84,7 +85,7 @@ namespace Identity_Lock_WM.Tests
         }
 
         [Fact]
-        public void NewAccountTypeFromTheFormIsChosen()
+        public void NewAccountTypeFromTheFormIsSavedAndChosenAndABlankOneRefused()
         {
             Harness.Run(() =>
             {
@@ -92,11 +93,16 @@ namespace Identity_Lock_WM.Tests
                 NewRecForm recForm = OpenFromToolbar(form, 0);
                 Harness.OnDialog = dialog =>
                 {
+                    Harness.Click(dialog, "btnAddAcctOk");
+                    Assert.Equal(new[] { "Error: Category names cannot be blank" }, Harness.Shown);
                     Harness.Set(dialog, "txtBoxAddAcct", "Games");
                     Harness.Click(dialog, "btnAddAcctOk");
                 };
                 Harness.Click(recForm, "btnAddType");
 
+                ArrayList saved = new ArrayList();
+                Functions.LoadCategories(saved);
+                Assert.Equal("Games:8:1", saved.Cast<Category>().Where(c => c.CatName == "Games").Select(c => c.CatName + ":" + c.UniqueID + ":" + c.Dirty).Single());
                 Assert.Equal("Games", Harness.Get<ComboBox>(recForm, "comboAcctType").Text);
                 Harness.Click(recForm, "btnSave");
                 Assert.Equal("Games", Harness.ReadFile("alice", "secret").Single().AcctType);

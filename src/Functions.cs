@@ -565,7 +565,7 @@ namespace Identity_Lock_WM
             string strCultureRegKey = string.Empty;
 
             winReg.GetValue("r_rogEnioQQ_zxYo", "Qxev2yQreALOC75TruL82", ref strCultureRegKey);
-            string strCultureKey = xTea.Decrypt(strCultureRegKey, m_RegDecryptKey);
+            string strCultureKey = xTea.Decrypt(strCultureRegKey, "DEMO_CIPHER_KEY_PLACEHOLDER");
 
             string checkCultureInfoName = CultureInfo.CurrentCulture.Name;
 
@@ -579,7 +579,7 @@ namespace Identity_Lock_WM
                 // get the stored date from the registry
                 string strDateReg = string.Empty;
                 winReg.GetValue("P03mHsQYxzKzQmYo", "Qxev2yQreALOC75TruL82", ref strDateReg);
-                string strTheDate = xTea.Decrypt(strDateReg, m_RegDecryptKey);
+                string strTheDate = xTea.Decrypt(strDateReg, "DEMO_CIPHER_KEY_PLACEHOLDER");
 
                 DateTime strDateTime = DateTime.Parse(strTheDate,
                     culture, DateTimeStyles.NoCurrentDateDefault);

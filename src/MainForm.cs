@@ -195,6 +195,7 @@ namespace Identity_Lock_WM
 			panelLogin.BackColor = Color.FromArgb(Global.Instance.PnlLoginColor);
 			panelNewUser.BackColor = Color.FromArgb(Global.Instance.PnlLoginColor);
 
+			colorVal = 0;
 			registry.GetValue("b7_89qann_p_ierB", "RecordColor", ref colorVal);
 			if(colorVal == 0)
 			{
@@ -207,6 +208,7 @@ namespace Identity_Lock_WM
 			pnlRecInfo.BackColor = Color.FromArgb(Global.Instance.PnlRecordColor);
 		
 
+				colorVal = 0;
 				registry.GetValue("b7_89qann_p_ierB", "ListStyle", ref colorVal);
 				if(colorVal == 0)
 				{
@@ -223,6 +225,7 @@ namespace Identity_Lock_WM
 				toolBarButton4.Enabled = false;		// ditto
 
 			// inactivity timeout
+            colorVal = 0;
             registry.GetValue("b7_89qann_p_ierB", "Ddx", ref colorVal);
 			switch (colorVal)
 			{
@@ -233,7 +236,7 @@ namespace Identity_Lock_WM
 					Global.Instance.TmrLen = 20000;	//20"s
 					break;
 				case 2:
-					Global.Instance.TmrLen = 300000;	// 5 min
+					Global.Instance.TmrLen = 30000;	// 30"s
 					break;
 				case 3:
 					Global.Instance.TmrLen = 40000;	//40"s
@@ -755,6 +758,7 @@ namespace Identity_Lock_WM
 			else
 			{
                 Functions.BlowSaveDataToFile(txtBoxPassword.Text, CST.GetFilePath() + "\\" + txtBoxUser.Text + ".pwv", Functions.RecordOpts.changePassword);
+				Global.Instance.CurUserKey = txtBoxPassword.Text;
 				panelNewUser.Hide();
 			}
 		}
@@ -1153,7 +1157,7 @@ namespace Identity_Lock_WM
 				// demo until it equals or exceeds 2 weeks
 				try
 				{
-					registry_value_full = TeaCrypto.XTea.xTea.Decrypt((string)registry_value_full, "");
+					registry_value_full = TeaCrypto.XTea.xTea.Decrypt((string)registry_value_full, "DEMO_CIPHER_KEY_PLACEHOLDER");
 
                     Functions.BlowLoadRegFromFile(CST.GetFilePath("image.gid"), "Demo1", out bErrLoad);
 

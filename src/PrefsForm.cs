@@ -159,6 +159,7 @@ namespace Identity_Lock_WM
             {
                 this.Changed = true;
                 string strCatDelID = string.Empty;
+                int intListIndex = 0;
                 foreach (Category cat in Global.mCategoryArray)
                 {
                     if (this.lstBoxCat.Text == cat.CatName)
@@ -166,9 +167,9 @@ namespace Identity_Lock_WM
                         strCatDelID = cat.UniqueID;
                         break;
                     }
+                    intListIndex++;
                 }
 
-                int intListIndex = lstBoxCat.SelectedIndex;
                 Global.mCategoryArray.RemoveAt(intListIndex);
 
                 Category catX = new Category();
@@ -272,9 +273,9 @@ namespace Identity_Lock_WM
         {
             WinReg regBase = new WinReg();
             regBase.SetValue("b7_89qann_p_ierB", "LoginColor", this.btnPanelColor.BackColor.ToArgb());
-            Global.Instance.PnlLoginColor = this.m_pnlLoginColorARGB.ToArgb();
+            Global.Instance.PnlLoginColor = this.btnPanelColor.BackColor.ToArgb();
             regBase.SetValue("b7_89qann_p_ierB", "RecordColor", this.btnRecordColor.BackColor.ToArgb());
-            Global.Instance.PnlRecordColor = this.m_pnlRecordColorARGB.ToArgb();
+            Global.Instance.PnlRecordColor = this.btnRecordColor.BackColor.ToArgb();
 
             Functions.SaveCategories(Global.mCategoryArray);
 

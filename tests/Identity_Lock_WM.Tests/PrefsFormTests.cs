@@ -1,0 +1,130 @@
+using System.Collections;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Identity_Lock_WM.Tests
+{
+    public class PrefsFormTests
+    {
+        private const string Prefs = "b7_89qann_p_ierB";
+
+        private static PrefsForm OpenPrefs(MainForm form)
+        {
+            Harness.Menu(form, "menuItemPrefs");
+            PrefsForm prefs = Harness.OpenForm<PrefsForm>();
+            Assert.NotNull(prefs);
+            return prefs;
+        }
+
+        private static string[] Listed(PrefsForm prefs)
+        {
+            return Harness.Get<ListBox>(prefs, "lstBoxCat").Items.Cast<string>().ToArray();
+        }
+
+        private static void Choose(PrefsForm prefs, string category)
+        {
+            Harness.Get<ListBox>(prefs, "lstBoxCat").SelectedItem = category;
+        }
+
+        private static string[] SavedCategories()
+        {
+            ArrayList saved = new ArrayList();
+            Functions.LoadCategories(saved);
+            return saved.Cast<Category>().Select(c => c.CatName + ":" + c.Dirty).OrderBy(c => c).ToArray();
+        }
+
+        [Fact]
+        public void SavingKeepsTheColoursNotPickedAndTheListView()
+        {
+            Harness.Run(() =>
+            {
+                MainForm form = Harness.LoggedIn();
+                int recordColor = Global.Instance.PnlRecordColor;
+                PrefsForm prefs = OpenPrefs(form);
+                Harness.Click(prefs, "btnPanelColor");
+                Harness.Click(prefs, "btnColor07");
+                Harness.Click(prefs, "BtnColorsOK");
+                Harness.Menu(prefs, "menuItemSave");
+
+                Assert.Equal(Color.PowderBlue.ToArgb(), Global.Instance.PnlLoginColor);
+                Assert.Equal(Color.PowderBlue.ToArgb(), Harness.RegistryInt(Prefs, "LoginColor"));
+                Assert.Equal(recordColor, Global.Instance.PnlRecordColor);
+                Assert.True(Harness.Get<Timer>(form, "timerMain").Enabled);
+
+                form = Harness.Restart();
+                Assert.Equal(Color.PowderBlue.ToArgb(), Harness.Get<Panel>(form, "panelLogin").BackColor.ToArgb());
+                Assert.Equal(Global.RecViewStyle.details, Global.Instance.ListViewStyle);
+            });
+        }
+
+        [Fact]
+        public void CategoriesAddedRenamedAndDeletedAreSaved()
+        {
+            Harness.Run(() =>
+            {
+                PrefsForm prefs = OpenPrefs(Harness.LoggedIn());
+                Harness.Set(prefs, "txtBoxCat", "Games");
+                Harness.Click(prefs, "btnCatAdd");
+                Choose(prefs, "Savings");
+                Harness.Set(prefs, "txtBoxCat", "Bank");
+                Harness.Click(prefs, "btnCatUpd");
+                Harness.Answer = DialogResult.Yes;
+                Choose(prefs, "Computer");
+                Harness.Click(prefs, "btnCatDel");
+                Choose(prefs, "Internet");
+                Harness.Click(prefs, "btnCatDel");
+
+                Assert.Equal(new[] { "Bank", "Checking", "Credit card", "Frequent Flyer", "Games", "Investments" }, Listed(prefs));
+                Harness.Menu(prefs, "menuItemSave");
+                Assert.Equal(new[] { "Bank:1", "Checking:0", "Computer:2", "Credit card:0", "Frequent Flyer:0", "Games:1", "Internet:2", "Investments:0" },
+                    SavedCategories());
+            });
+        }
+
+        [Fact]
+        public void CancelLeavesThePreferences()
+        {
+            Harness.Run(() =>
+            {
+                MainForm form = Harness.LoggedIn();
+                PrefsForm prefs = OpenPrefs(form);
+                Harness.Get<ComboBox>(prefs, "comboBoxDelay").SelectedIndex = 8;
+                Harness.Set(prefs, "txtBoxCat", "Games");
+                Harness.Click(prefs, "btnCatAdd");
+                Harness.Answer = DialogResult.Yes;
+                Harness.Menu(prefs, "menuItemCancel");
+
+                Assert.Equal(new[] { "Confirm Cancel: Do you want to cancel making changes to user preferences?" }, Harness.Shown);
+                Assert.Null(Harness.OpenForm<PrefsForm>());
+                Assert.DoesNotContain("Games:1", SavedCategories());
+                int delay = 0;
+                Assert.False(new WinReg().GetValue(Prefs, "Ddx", ref delay));
+                Assert.True(Harness.Get<Timer>(form, "timerMain").Enabled);
+            });
+        }
+
+        [Fact]
+        public void IdleTimerFollowsTheSavedDelay()
+        {
+            Harness.Run(() =>
+            {
+                MainForm form = Harness.LoggedIn();
+                Harness.Tool(form, 4);
+                form = Harness.Restart();
+                Assert.Equal(15000, Harness.Get<Timer>(form, "timerMain").Interval);
+
+                Harness.Click(form, "btnDemo");
+                Harness.Login(form, "alice", "secret");
+                PrefsForm prefs = OpenPrefs(form);
+                Harness.Get<ComboBox>(prefs, "comboBoxDelay").SelectedItem = "30 sec.";
+                Harness.Menu(prefs, "menuItemSave");
+                Assert.Equal(30000, Harness.Get<Timer>(form, "timerMain").Interval);
+
+                form = Harness.Restart();
+                Assert.Equal(30000, Harness.Get<Timer>(form, "timerMain").Interval);
+            });
+        }
+    }
+}

@@ -2131,7 +2131,7 @@ namespace Identity_Lock_WM
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(240, 268);
+            this.ClientSize = new System.Drawing.Size(240, 294);
             this.Controls.Add(this.pictureBox2);
             this.Controls.Add(this.toolBar1);
             this.Controls.Add(this.panelRegister);

@@ -68,108 +68,108 @@ namespace Identity_Lock_WM
             // 
             // labelAcctType
             // 
-            this.labelAcctType.Location = new System.Drawing.Point(4, 32);
+            this.labelAcctType.Location = new System.Drawing.Point(0, 32);
             this.labelAcctType.Name = "labelAcctType";
-            this.labelAcctType.Size = new System.Drawing.Size(72, 18);
+            this.labelAcctType.Size = new System.Drawing.Size(84, 18);
             this.labelAcctType.Text = "Acct Type:";
             this.labelAcctType.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // comboAcctType
             // 
             this.comboAcctType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboAcctType.Location = new System.Drawing.Point(80, 30);
+            this.comboAcctType.Location = new System.Drawing.Point(86, 30);
             this.comboAcctType.Name = "comboAcctType";
-            this.comboAcctType.Size = new System.Drawing.Size(120, 22);
+            this.comboAcctType.Size = new System.Drawing.Size(98, 22);
             this.comboAcctType.TabIndex = 0;
             // 
             // btnAddType
             // 
-            this.btnAddType.Location = new System.Drawing.Point(204, 32);
+            this.btnAddType.Location = new System.Drawing.Point(188, 30);
             this.btnAddType.Name = "btnAddType";
-            this.btnAddType.Size = new System.Drawing.Size(18, 18);
+            this.btnAddType.Size = new System.Drawing.Size(22, 22);
             this.btnAddType.TabIndex = 1;
             this.btnAddType.Text = "+";
             this.btnAddType.Click += new System.EventHandler(this.btnAddType_Click);
             // 
             // labelIcon
             // 
-            this.labelIcon.Location = new System.Drawing.Point(4, 60);
+            this.labelIcon.Location = new System.Drawing.Point(0, 60);
             this.labelIcon.Name = "labelIcon";
-            this.labelIcon.Size = new System.Drawing.Size(72, 18);
+            this.labelIcon.Size = new System.Drawing.Size(84, 18);
             this.labelIcon.Text = "Icon:";
             this.labelIcon.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // btnIconPrev
             // 
-            this.btnIconPrev.Location = new System.Drawing.Point(80, 58);
+            this.btnIconPrev.Location = new System.Drawing.Point(86, 57);
             this.btnIconPrev.Name = "btnIconPrev";
-            this.btnIconPrev.Size = new System.Drawing.Size(20, 20);
+            this.btnIconPrev.Size = new System.Drawing.Size(24, 22);
             this.btnIconPrev.TabIndex = 2;
             this.btnIconPrev.Text = "<";
             this.btnIconPrev.Click += new System.EventHandler(this.btnIconPrev_Click);
             // 
             // picBoxIcon
             // 
-            this.picBoxIcon.Location = new System.Drawing.Point(106, 56);
+            this.picBoxIcon.Location = new System.Drawing.Point(116, 56);
             this.picBoxIcon.Name = "picBoxIcon";
             this.picBoxIcon.Size = new System.Drawing.Size(24, 24);
             this.picBoxIcon.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             // 
             // btnIconNext
             // 
-            this.btnIconNext.Location = new System.Drawing.Point(136, 58);
+            this.btnIconNext.Location = new System.Drawing.Point(146, 57);
             this.btnIconNext.Name = "btnIconNext";
-            this.btnIconNext.Size = new System.Drawing.Size(20, 20);
+            this.btnIconNext.Size = new System.Drawing.Size(24, 22);
             this.btnIconNext.TabIndex = 3;
             this.btnIconNext.Text = ">";
             this.btnIconNext.Click += new System.EventHandler(this.btnIconNext_Click);
             // 
             // labelAcctName
             // 
-            this.labelAcctName.Location = new System.Drawing.Point(4, 86);
+            this.labelAcctName.Location = new System.Drawing.Point(0, 86);
             this.labelAcctName.Name = "labelAcctName";
-            this.labelAcctName.Size = new System.Drawing.Size(72, 18);
+            this.labelAcctName.Size = new System.Drawing.Size(84, 18);
             this.labelAcctName.Text = "Acct Name:";
             this.labelAcctName.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // txtBoxAcctName
             // 
-            this.txtBoxAcctName.Location = new System.Drawing.Point(80, 84);
+            this.txtBoxAcctName.Location = new System.Drawing.Point(86, 84);
             this.txtBoxAcctName.MaxLength = Functions.MAX_ITEM_CHARS;
             this.txtBoxAcctName.Name = "txtBoxAcctName";
-            this.txtBoxAcctName.Size = new System.Drawing.Size(140, 21);
+            this.txtBoxAcctName.Size = new System.Drawing.Size(124, 21);
             this.txtBoxAcctName.TabIndex = 4;
             // 
             // labelUsername
             // 
-            this.labelUsername.Location = new System.Drawing.Point(4, 110);
+            this.labelUsername.Location = new System.Drawing.Point(0, 110);
             this.labelUsername.Name = "labelUsername";
-            this.labelUsername.Size = new System.Drawing.Size(72, 18);
+            this.labelUsername.Size = new System.Drawing.Size(84, 18);
             this.labelUsername.Text = "Username:";
             this.labelUsername.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // txtBoxUsername
             // 
-            this.txtBoxUsername.Location = new System.Drawing.Point(80, 108);
+            this.txtBoxUsername.Location = new System.Drawing.Point(86, 108);
             this.txtBoxUsername.MaxLength = Functions.MAX_ITEM_CHARS;
             this.txtBoxUsername.Name = "txtBoxUsername";
-            this.txtBoxUsername.Size = new System.Drawing.Size(140, 21);
+            this.txtBoxUsername.Size = new System.Drawing.Size(124, 21);
             this.txtBoxUsername.TabIndex = 5;
             // 
             // labelPassword
             // 
-            this.labelPassword.Location = new System.Drawing.Point(4, 134);
+            this.labelPassword.Location = new System.Drawing.Point(0, 134);
             this.labelPassword.Name = "labelPassword";
-            this.labelPassword.Size = new System.Drawing.Size(72, 18);
+            this.labelPassword.Size = new System.Drawing.Size(84, 18);
             this.labelPassword.Text = "Password/PIN:";
             this.labelPassword.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // txtBoxPassword
             // 
-            this.txtBoxPassword.Location = new System.Drawing.Point(80, 132);
+            this.txtBoxPassword.Location = new System.Drawing.Point(86, 132);
             this.txtBoxPassword.MaxLength = Functions.MAX_ITEM_CHARS;
             this.txtBoxPassword.Name = "txtBoxPassword";
-            this.txtBoxPassword.Size = new System.Drawing.Size(140, 21);
+            this.txtBoxPassword.Size = new System.Drawing.Size(124, 21);
             this.txtBoxPassword.TabIndex = 6;
             // 
             // txtBoxLabel5
@@ -177,15 +177,15 @@ namespace Identity_Lock_WM
             this.txtBoxLabel5.Location = new System.Drawing.Point(4, 156);
             this.txtBoxLabel5.MaxLength = Functions.MAX_ITEM_CHARS;
             this.txtBoxLabel5.Name = "txtBoxLabel5";
-            this.txtBoxLabel5.Size = new System.Drawing.Size(72, 21);
+            this.txtBoxLabel5.Size = new System.Drawing.Size(78, 21);
             this.txtBoxLabel5.TabIndex = 7;
             // 
             // txtBoxField5
             // 
-            this.txtBoxField5.Location = new System.Drawing.Point(80, 156);
+            this.txtBoxField5.Location = new System.Drawing.Point(86, 156);
             this.txtBoxField5.MaxLength = Functions.MAX_ITEM_CHARS;
             this.txtBoxField5.Name = "txtBoxField5";
-            this.txtBoxField5.Size = new System.Drawing.Size(140, 21);
+            this.txtBoxField5.Size = new System.Drawing.Size(124, 21);
             this.txtBoxField5.TabIndex = 8;
             // 
             // txtBoxLabel6
@@ -193,15 +193,15 @@ namespace Identity_Lock_WM
             this.txtBoxLabel6.Location = new System.Drawing.Point(4, 180);
             this.txtBoxLabel6.MaxLength = Functions.MAX_ITEM_CHARS;
             this.txtBoxLabel6.Name = "txtBoxLabel6";
-            this.txtBoxLabel6.Size = new System.Drawing.Size(72, 21);
+            this.txtBoxLabel6.Size = new System.Drawing.Size(78, 21);
             this.txtBoxLabel6.TabIndex = 9;
             // 
             // txtBoxField6
             // 
-            this.txtBoxField6.Location = new System.Drawing.Point(80, 180);
+            this.txtBoxField6.Location = new System.Drawing.Point(86, 180);
             this.txtBoxField6.MaxLength = Functions.MAX_ITEM_CHARS;
             this.txtBoxField6.Name = "txtBoxField6";
-            this.txtBoxField6.Size = new System.Drawing.Size(140, 21);
+            this.txtBoxField6.Size = new System.Drawing.Size(124, 21);
             this.txtBoxField6.TabIndex = 10;
             // 
             // txtBoxLabel7
@@ -209,15 +209,15 @@ namespace Identity_Lock_WM
             this.txtBoxLabel7.Location = new System.Drawing.Point(4, 204);
             this.txtBoxLabel7.MaxLength = Functions.MAX_ITEM_CHARS;
             this.txtBoxLabel7.Name = "txtBoxLabel7";
-            this.txtBoxLabel7.Size = new System.Drawing.Size(72, 21);
+            this.txtBoxLabel7.Size = new System.Drawing.Size(78, 21);
             this.txtBoxLabel7.TabIndex = 11;
             // 
             // txtBoxField7
             // 
-            this.txtBoxField7.Location = new System.Drawing.Point(80, 204);
+            this.txtBoxField7.Location = new System.Drawing.Point(86, 204);
             this.txtBoxField7.MaxLength = Functions.MAX_ITEM_CHARS;
             this.txtBoxField7.Name = "txtBoxField7";
-            this.txtBoxField7.Size = new System.Drawing.Size(140, 21);
+            this.txtBoxField7.Size = new System.Drawing.Size(124, 21);
             this.txtBoxField7.TabIndex = 12;
             // 
             // txtBoxLabel8
@@ -225,15 +225,15 @@ namespace Identity_Lock_WM
             this.txtBoxLabel8.Location = new System.Drawing.Point(4, 228);
             this.txtBoxLabel8.MaxLength = Functions.MAX_ITEM_CHARS;
             this.txtBoxLabel8.Name = "txtBoxLabel8";
-            this.txtBoxLabel8.Size = new System.Drawing.Size(72, 21);
+            this.txtBoxLabel8.Size = new System.Drawing.Size(78, 21);
             this.txtBoxLabel8.TabIndex = 13;
             // 
             // txtBoxField8
             // 
-            this.txtBoxField8.Location = new System.Drawing.Point(80, 228);
+            this.txtBoxField8.Location = new System.Drawing.Point(86, 228);
             this.txtBoxField8.MaxLength = Functions.MAX_ITEM_CHARS;
             this.txtBoxField8.Name = "txtBoxField8";
-            this.txtBoxField8.Size = new System.Drawing.Size(140, 21);
+            this.txtBoxField8.Size = new System.Drawing.Size(124, 21);
             this.txtBoxField8.TabIndex = 14;
             // 
             // txtBoxLabel9
@@ -241,15 +241,15 @@ namespace Identity_Lock_WM
             this.txtBoxLabel9.Location = new System.Drawing.Point(4, 252);
             this.txtBoxLabel9.MaxLength = Functions.MAX_ITEM_CHARS;
             this.txtBoxLabel9.Name = "txtBoxLabel9";
-            this.txtBoxLabel9.Size = new System.Drawing.Size(72, 21);
+            this.txtBoxLabel9.Size = new System.Drawing.Size(78, 21);
             this.txtBoxLabel9.TabIndex = 15;
             // 
             // txtBoxField9
             // 
-            this.txtBoxField9.Location = new System.Drawing.Point(80, 252);
+            this.txtBoxField9.Location = new System.Drawing.Point(86, 252);
             this.txtBoxField9.MaxLength = Functions.MAX_ITEM_CHARS;
             this.txtBoxField9.Name = "txtBoxField9";
-            this.txtBoxField9.Size = new System.Drawing.Size(140, 21);
+            this.txtBoxField9.Size = new System.Drawing.Size(124, 21);
             this.txtBoxField9.TabIndex = 16;
             // 
             // txtBoxLabel10
@@ -257,21 +257,21 @@ namespace Identity_Lock_WM
             this.txtBoxLabel10.Location = new System.Drawing.Point(4, 276);
             this.txtBoxLabel10.MaxLength = Functions.MAX_ITEM_CHARS;
             this.txtBoxLabel10.Name = "txtBoxLabel10";
-            this.txtBoxLabel10.Size = new System.Drawing.Size(72, 21);
+            this.txtBoxLabel10.Size = new System.Drawing.Size(78, 21);
             this.txtBoxLabel10.TabIndex = 17;
             // 
             // txtBoxField10
             // 
-            this.txtBoxField10.Location = new System.Drawing.Point(80, 276);
+            this.txtBoxField10.Location = new System.Drawing.Point(86, 276);
             this.txtBoxField10.MaxLength = Functions.MAX_ITEM_CHARS;
             this.txtBoxField10.Name = "txtBoxField10";
-            this.txtBoxField10.Size = new System.Drawing.Size(140, 21);
+            this.txtBoxField10.Size = new System.Drawing.Size(124, 21);
             this.txtBoxField10.TabIndex = 18;
             // 
             // btnSave
             // 
             this.btnSave.BackColor = System.Drawing.Color.LightGreen;
-            this.btnSave.Location = new System.Drawing.Point(34, 304);
+            this.btnSave.Location = new System.Drawing.Point(30, 304);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(72, 23);
             this.btnSave.TabIndex = 19;
@@ -281,7 +281,7 @@ namespace Identity_Lock_WM
             // btnCancel
             // 
             this.btnCancel.BackColor = System.Drawing.Color.Tomato;
-            this.btnCancel.Location = new System.Drawing.Point(134, 304);
+            this.btnCancel.Location = new System.Drawing.Point(120, 304);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(72, 23);
             this.btnCancel.TabIndex = 20;

@@ -40,7 +40,7 @@ namespace Identity_Lock_WM
             this.txtBoxAddAcct = new System.Windows.Forms.TextBox();
             this.contextMenuEdit = new System.Windows.Forms.ContextMenu();
             this.menuItemCut = new System.Windows.Forms.MenuItem();
-            this.timerAcct = new System.Windows.Forms.Timer();
+            this.timerAcct = new IdleTimer();
             this.panelAddAcct.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -162,6 +162,6 @@ namespace Identity_Lock_WM
         private System.Windows.Forms.TextBox txtBoxAddAcct;
         private System.Windows.Forms.ContextMenu contextMenuEdit;
         private System.Windows.Forms.MenuItem menuItemCut;
-        private System.Windows.Forms.Timer timerAcct;
+        private IdleTimer timerAcct;
     }
 }

@@ -84,7 +84,7 @@ namespace Identity_Lock_WM
 		private System.Windows.Forms.Panel pnlRecInfo;
 		private System.Windows.Forms.PictureBox picBoxRecIcon;
 		private System.Windows.Forms.Button btnOkPnl2;
-		private System.Windows.Forms.Timer timerMain;
+		private IdleTimer timerMain;
 		private System.Windows.Forms.TextBox txtBoxVerify;
 		private System.Windows.Forms.Panel panelNewUser;
 		private System.Windows.Forms.Label lblPwVerify;
@@ -1489,7 +1489,7 @@ namespace Identity_Lock_WM
             this.pnlRecInfo = new System.Windows.Forms.Panel();
             this.picBoxRecIcon = new System.Windows.Forms.PictureBox();
             this.btnOkPnl2 = new System.Windows.Forms.Button();
-            this.timerMain = new System.Windows.Forms.Timer();
+            this.timerMain = new IdleTimer();
             this.txtBoxVerify = new System.Windows.Forms.TextBox();
             this.panelNewUser = new System.Windows.Forms.Panel();
             this.lblPwVerify = new System.Windows.Forms.Label();

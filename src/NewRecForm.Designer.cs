@@ -56,7 +56,7 @@ namespace Identity_Lock_WM
             this.txtBoxField10 = new System.Windows.Forms.TextBox();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
-            this.timerNewRec = new System.Windows.Forms.Timer();
+            this.timerNewRec = new IdleTimer();
             this.SuspendLayout();
             // 
             // pictureBox1
@@ -365,6 +365,6 @@ namespace Identity_Lock_WM
         private System.Windows.Forms.TextBox txtBoxField10;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnCancel;
-        private System.Windows.Forms.Timer timerNewRec;
+        private IdleTimer timerNewRec;
     }
 }

@@ -42,7 +42,7 @@ namespace Identity_Lock_WM
             this.btnCheck = new System.Windows.Forms.Button();
             this.lblRating = new System.Windows.Forms.Label();
             this.btnClose = new System.Windows.Forms.Button();
-            this.timerPassGen = new System.Windows.Forms.Timer();
+            this.timerPassGen = new IdleTimer();
             this.SuspendLayout();
             // 
             // pictureBox1
@@ -215,6 +215,6 @@ namespace Identity_Lock_WM
         private System.Windows.Forms.Button btnCheck;
         private System.Windows.Forms.Label lblRating;
         private System.Windows.Forms.Button btnClose;
-        private System.Windows.Forms.Timer timerPassGen;
+        private IdleTimer timerPassGen;
     }
 }

@@ -41,7 +41,7 @@ namespace Identity_Lock_WM
         private System.Windows.Forms.ComboBox comboBoxDelay;
         private System.Windows.Forms.Label lblIdleTime;
         private System.Windows.Forms.Label labelLblRecPnlColor;
-        private System.Windows.Forms.Timer timerPref;
+        private IdleTimer timerPref;
         private System.Windows.Forms.Button btnColor17;
         private System.Windows.Forms.Button btnColor16;
         private System.Windows.Forms.MenuItem menuItemSave;
@@ -102,7 +102,7 @@ namespace Identity_Lock_WM
             this.comboBoxDelay = new System.Windows.Forms.ComboBox();
             this.lblIdleTime = new System.Windows.Forms.Label();
             this.labelLblRecPnlColor = new System.Windows.Forms.Label();
-            this.timerPref = new System.Windows.Forms.Timer();
+            this.timerPref = new IdleTimer();
             this.panelCategory.SuspendLayout();
             this.panelColors.SuspendLayout();
             this.SuspendLayout();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -225,6 +226,41 @@ namespace Identity_Lock_WM.Tests
                 Harness.Click(form, "btnAboutOk");
                 Assert.False(Harness.Showing(form, "panelAbout"));
             });
+        }
+
+        [Fact]
+        public void InputKeepsTheProgramOpenAndIdleEndsIt()
+        {
+            Harness.Run(() =>
+            {
+                MainForm form = Harness.LoggedIn(Harness.NewRecord("1", "Internet", "mail"));
+                Global.Instance.TmrLen = 1000;
+                ListView list = Harness.Get<ListView>(form, "listViewRecs");
+                Stopwatch clock = Stopwatch.StartNew();
+                while (clock.ElapsedMilliseconds < 3000)
+                {
+                    Harness.Call(form, "listViewRecs_KeyUp", list, new KeyEventArgs(Keys.Down));
+                    Pump(200);
+                }
+                Assert.False(form.IsDisposed, "the program exited while in use");
+
+                clock.Restart();
+                while (!form.IsDisposed && clock.ElapsedMilliseconds < 5000)
+                {
+                    Pump(100);
+                }
+                Assert.True(form.IsDisposed, "the program stayed open while idle");
+            });
+        }
+
+        private static void Pump(int milliseconds)
+        {
+            Stopwatch clock = Stopwatch.StartNew();
+            while (clock.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
         }
 
         [Fact]

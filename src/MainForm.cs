@@ -1104,7 +1104,7 @@ namespace Identity_Lock_WM
 				// try to load the information from the Registration File
 				try
 				{
-                    Functions.BlowLoadRegFromFile(CST.GetFilePath("image.gid"), TeaCrypto.XTea.xTea.Decrypt(strRegValue, ""), out blnErr);
+                    Functions.BlowLoadRegFromFile(CST.GetFilePath("image.gid"), TeaCrypto.XTea.xTea.Decrypt(strRegValue, "REG_CIPHER_KEY_PLACEHOLDER"), out blnErr);
 				}
 				catch
 				{
@@ -1114,11 +1114,11 @@ namespace Identity_Lock_WM
 
 			if (blnErr == false)
 			{
-				if(int.Parse(TeaCrypto.XTea.xTea.Decrypt(strRegValue, "")) == int.Parse(Functions.MakeMagic(pocketUser)))
+				if(int.Parse(TeaCrypto.XTea.xTea.Decrypt(strRegValue, "REG_CIPHER_KEY_PLACEHOLDER")) == int.Parse(Functions.MakeMagic(pocketUser)))
 				{
 					HandleLoginSplashPanels();
 				}
-				if (int.Parse(TeaCrypto.XTea.xTea.Decrypt(strRegValue, "")) != int.Parse(Functions.MakeMagic(pocketUser)))
+				if (int.Parse(TeaCrypto.XTea.xTea.Decrypt(strRegValue, "REG_CIPHER_KEY_PLACEHOLDER")) != int.Parse(Functions.MakeMagic(pocketUser)))
 				{
 					// Unlock key doesn't match Device Owner Name, usually when Device Owner Name has been changed.
 					lblOwnerName.Text = WinReg.GetOwnerName();
@@ -1337,7 +1337,7 @@ namespace Identity_Lock_WM
 			if (strRegValue != null)
 			{
 
-				if (TeaCrypto.XTea.xTea.Decrypt(strRegValue, "") != Functions.MakeMagic(WinReg.PocketUserValue()))
+				if (TeaCrypto.XTea.xTea.Decrypt(strRegValue, "REG_CIPHER_KEY_PLACEHOLDER") != Functions.MakeMagic(WinReg.PocketUserValue()))
 				{
 					lblOwner.Text = "DEMO";
 				}

@@ -242,14 +242,17 @@ namespace Identity_Lock_WM
             // menuItemCut
             // 
             this.menuItemCut.Text = "Cut";
+            this.menuItemCut.Click += new System.EventHandler(this.menuItemCut_Click);
             // 
             // menuItemCopy
             // 
             this.menuItemCopy.Text = "Copy";
+            this.menuItemCopy.Click += new System.EventHandler(this.menuItemCopy_Click);
             // 
             // menuItemPaste
             // 
             this.menuItemPaste.Text = "Paste";
+            this.menuItemPaste.Click += new System.EventHandler(this.menuItemPaste_Click);
             // 
             // btnCatAdd
             // 

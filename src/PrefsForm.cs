@@ -56,7 +56,7 @@ namespace Identity_Lock_WM
             }
             else
             {
-                btnPanelColor.BackColor = Color.Gainsboro;
+                btnPanelColor.BackColor = Color.DarkKhaki;
             }
 
             if (regBase.GetValue("b7_89qann_p_ierB", "RecordColor", ref intRecordColor))

@@ -42,6 +42,10 @@ namespace Identity_Lock_WM.Tests
             {
                 MainForm form = Harness.LoggedIn();
                 int recordColor = Global.Instance.PnlRecordColor;
+                Harness.Menu(OpenPrefs(form), "menuItemSave");
+                Assert.Equal(Color.DarkKhaki.ToArgb(), Global.Instance.PnlLoginColor);
+                Assert.Equal(recordColor, Global.Instance.PnlRecordColor);
+
                 PrefsForm prefs = OpenPrefs(form);
                 Harness.Click(prefs, "btnPanelColor");
                 Harness.Click(prefs, "btnColor07");
@@ -56,6 +60,22 @@ namespace Identity_Lock_WM.Tests
                 form = Harness.Restart();
                 Assert.Equal(Color.PowderBlue.ToArgb(), Harness.Get<Panel>(form, "panelLogin").BackColor.ToArgb());
                 Assert.Equal(Global.RecViewStyle.details, Global.Instance.ListViewStyle);
+            });
+        }
+
+        [Fact]
+        public void CutAndPasteChangeTheCategoryBox()
+        {
+            Harness.Run(() =>
+            {
+                PrefsForm prefs = OpenPrefs(Harness.LoggedIn());
+                TextBox box = Harness.Get<TextBox>(prefs, "txtBoxCat");
+                box.Text = "Games";
+                box.Select(0, 3);
+                Harness.Menu(prefs, "menuItemCut");
+                Assert.Equal("es", box.Text);
+                Harness.Menu(prefs, "menuItemPaste");
+                Assert.Equal("Games", box.Text);
             });
         }
 

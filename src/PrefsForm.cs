@@ -13,6 +13,7 @@ namespace Identity_Lock_WM
         private Color m_pnlRecordColorARGB;
         private int intSelColorARBG;
         private bool Changed;
+        private bool m_MsgBoxShown;
         private MainForm m_Form;
 
         private string ActiveButton
@@ -103,6 +104,11 @@ namespace Identity_Lock_WM
                 btnCatDel.Enabled = true;
                 this.txtBoxCat.Text = lstBoxCat.Text;
             }
+            else
+            {
+                btnCatUpd.Enabled = false;
+                btnCatDel.Enabled = false;
+            }
         }
 
         private void comboBoxDelay_SelectedIndexChanged(object sender, EventArgs e)
@@ -153,8 +159,10 @@ namespace Identity_Lock_WM
         private void btnCatDel_Click(object sender, EventArgs e)
         {
             timerPref.Interval = Global.Instance.TmrLen;
+            m_MsgBoxShown = true;
             DialogResult catDelRes = MessageBox.Show("Delete the selected category?", "Verify Delete",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+            m_MsgBoxShown = false;
             if (catDelRes == DialogResult.Yes)
             {
                 this.Changed = true;
@@ -162,7 +170,7 @@ namespace Identity_Lock_WM
                 int intListIndex = 0;
                 foreach (Category cat in Global.mCategoryArray)
                 {
-                    if (this.lstBoxCat.Text == cat.CatName)
+                    if (this.lstBoxCat.Text == cat.CatName && cat.Dirty != "2")
                     {
                         strCatDelID = cat.UniqueID;
                         break;
@@ -196,7 +204,7 @@ namespace Identity_Lock_WM
                 this.Changed = true;
                 foreach (Category cat in Global.mCategoryArray)
                 {
-                    if (lstBoxCat.Text == cat.CatName)
+                    if (lstBoxCat.Text == cat.CatName && cat.Dirty != "2")
                     {
                         strCatUpdID = cat.UniqueID;
                         break;
@@ -226,7 +234,9 @@ namespace Identity_Lock_WM
             timerPref.Interval = Global.Instance.TmrLen;
             if (this.txtBoxCat.Text == "")
             {
+                m_MsgBoxShown = true;
                 MessageBox.Show("Category names cannot be blank", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                m_MsgBoxShown = false;
             }
             else
             {
@@ -246,7 +256,9 @@ namespace Identity_Lock_WM
         {
             if (this.Changed)
             {
+                m_MsgBoxShown = true;
                 DialogResult pExit = MessageBox.Show("Do you want to cancel making changes to user preferences?", "Confirm Cancel", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                m_MsgBoxShown = false;
                 timerPref.Interval = Global.Instance.TmrLen;
                 if (pExit == DialogResult.Yes)
                 {
@@ -526,8 +538,8 @@ namespace Identity_Lock_WM
         {
             this.txtBoxCat.Enabled = true;
             this.btnCatAdd.Enabled = true;
-            this.btnCatDel.Enabled = true;
-            this.btnCatUpd.Enabled = true;
+            this.btnCatDel.Enabled = lstBoxCat.SelectedIndex != -1;
+            this.btnCatUpd.Enabled = lstBoxCat.SelectedIndex != -1;
             this.lstBoxCat.Enabled = true;
         }
 
@@ -615,8 +627,12 @@ namespace Identity_Lock_WM
 
         private void PrefsForm_Deactivate(object sender, EventArgs e)
         {
-            timerPref.Enabled = false;
-            SavePrefs();
+            // only when the user leaves the form: not for its own message boxes, nor as it closes
+            if (timerPref.Enabled && !m_MsgBoxShown)
+            {
+                timerPref.Enabled = false;
+                SavePrefs();
+            }
         }
 
         private void menuItemSave_Click(object sender, EventArgs e)

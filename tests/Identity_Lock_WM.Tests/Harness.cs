@@ -34,6 +34,9 @@ namespace Identity_Lock_WM.Tests
         /// <summary>Called once with each modal dialog other than a message box.</summary>
         public static Action<Form> OnDialog;
 
+        /// <summary>Called once while each message box shows, before it is answered.</summary>
+        public static Action OnMessageBox;
+
         static Harness()
         {
             Environment.SetEnvironmentVariable("COREDLL_REGISTRY", RegistryFile);
@@ -96,6 +99,7 @@ namespace Identity_Lock_WM.Tests
             handled.Clear();
             Answer = DialogResult.OK;
             OnDialog = null;
+            OnMessageBox = null;
             dialogError = null;
         }
 
@@ -111,6 +115,7 @@ namespace Identity_Lock_WM.Tests
                 {
                     handled.Add(form);
                     Shown.Add(form.Text + ": " + form.GetType().GetField("msgbox_text", Private).GetValue(form));
+                    OnMessageBox?.Invoke();
                     form.DialogResult = Answer;
                 }
                 else if (form.Modal && OnDialog != null)

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Drawing;
 using System.Linq;
@@ -95,11 +96,42 @@ namespace Identity_Lock_WM.Tests
                 Harness.Click(prefs, "btnCatDel");
                 Choose(prefs, "Internet");
                 Harness.Click(prefs, "btnCatDel");
+                // a name given again is a new category, renamed apart from the deleted one
+                Harness.Set(prefs, "txtBoxCat", "Computer");
+                Harness.Click(prefs, "btnCatAdd");
+                Choose(prefs, "Computer");
+                Harness.Set(prefs, "txtBoxCat", "PC");
+                Harness.Click(prefs, "btnCatUpd");
 
-                Assert.Equal(new[] { "Bank", "Checking", "Credit card", "Frequent Flyer", "Games", "Investments" }, Listed(prefs));
+                Assert.Equal(new[] { "Bank", "Checking", "Credit card", "Frequent Flyer", "Games", "Investments", "PC" }, Listed(prefs));
                 Harness.Menu(prefs, "menuItemSave");
-                Assert.Equal(new[] { "Bank:1", "Checking:0", "Computer:2", "Credit card:0", "Frequent Flyer:0", "Games:1", "Internet:2", "Investments:0" },
+                Assert.Equal(new[] { "Bank:1", "Checking:0", "Computer:2", "Credit card:0", "Frequent Flyer:0", "Games:1", "Internet:2", "Investments:0", "PC:1" },
                     SavedCategories());
+            });
+        }
+
+        [Fact]
+        public void UpdateAndDeleteNeedASelectedCategory()
+        {
+            Harness.Run(() =>
+            {
+                PrefsForm prefs = OpenPrefs(Harness.LoggedIn());
+                Harness.Click(prefs, "btnPanelColor");
+                Harness.Click(prefs, "btnColorsCancel");
+                Assert.False(Harness.Get<Button>(prefs, "btnCatUpd").Enabled || Harness.Get<Button>(prefs, "btnCatDel").Enabled);
+
+                Choose(prefs, "Savings");
+                Harness.Answer = DialogResult.No;
+                Harness.Click(prefs, "btnCatDel");
+                Assert.False(Harness.Get<Button>(prefs, "btnCatUpd").Enabled || Harness.Get<Button>(prefs, "btnCatDel").Enabled);
+
+                Choose(prefs, "Savings");
+                Harness.Click(prefs, "btnRecordColor");
+                Harness.Click(prefs, "btnColorsCancel");
+                Harness.Set(prefs, "txtBoxCat", "Bank");
+                Harness.Click(prefs, "btnCatUpd");
+                Assert.Contains("Bank", Listed(prefs));
+                Assert.DoesNotContain("Savings", Listed(prefs));
             });
         }
 
@@ -110,6 +142,11 @@ namespace Identity_Lock_WM.Tests
             {
                 MainForm form = Harness.LoggedIn();
                 PrefsForm prefs = OpenPrefs(form);
+                // as on the device, the form deactivates while its message box shows and as it closes
+                PrefsForm first = prefs;
+                Action deactivate = () => Harness.Call(first, "PrefsForm_Deactivate", first, EventArgs.Empty);
+                Harness.OnMessageBox = deactivate;
+                prefs.Closed += (sender, e) => deactivate();
                 Harness.Get<ComboBox>(prefs, "comboBoxDelay").SelectedIndex = 8;
                 Harness.Set(prefs, "txtBoxCat", "Games");
                 Harness.Click(prefs, "btnCatAdd");
@@ -122,6 +159,13 @@ namespace Identity_Lock_WM.Tests
                 int delay = 0;
                 Assert.False(new WinReg().GetValue(Prefs, "Ddx", ref delay));
                 Assert.True(Harness.Get<Timer>(form, "timerMain").Enabled);
+
+                // leaving the form for another program saves it
+                prefs = OpenPrefs(form);
+                Harness.Get<ComboBox>(prefs, "comboBoxDelay").SelectedIndex = 8;
+                Harness.Call(prefs, "PrefsForm_Deactivate", prefs, EventArgs.Empty);
+                Assert.Null(Harness.OpenForm<PrefsForm>());
+                Assert.Equal(8, Harness.RegistryInt(Prefs, "Ddx"));
             });
         }
 

@@ -1221,7 +1221,10 @@ namespace Identity_Lock_WM
                 // caught with display message from other class
                 bInvalidPwd = true;
             }
-            catch{ }
+            catch
+            {
+                bInvalidPwd = true;
+            }
         }
 
         public static void BlowLoadItems(Stream stream)

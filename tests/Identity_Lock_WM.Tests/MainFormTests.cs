@@ -130,7 +130,8 @@ namespace Identity_Lock_WM.Tests
                 Harness.Shown.Clear();
 
                 Harness.Login(form, "alice", "wrong");
-                Assert.Equal(new[] { "Error: Incorrect Password" }, Harness.Shown);
+                Harness.Login(form, "bob", "secret");
+                Assert.Equal(new[] { "Error: Incorrect Password", "Error: Incorrect Password" }, Harness.Shown);
                 Assert.False(Global.Instance.LoggedIn);
 
                 Harness.Login(form, "alice", "secret");

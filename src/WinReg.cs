@@ -227,7 +227,10 @@ namespace Identity_Lock_WM
                                             ref size);
 
                 if (intReturn != ERROR_SUCCESS)
+                {
+                    RegCloseKey(hkeyCurrent);
                     return false;
+                }
 
                 intReturn = RegCloseKey(hkeyCurrent);
                 if (intReturn != ERROR_SUCCESS)
@@ -253,11 +256,14 @@ namespace Identity_Lock_WM
                 intReturn = RegSetValueEx(hkeyCurrent,
                                             strValueName,
                                             0,
-                                            REGTYPE.REG_NONE,
+                                            REGTYPE.REG_DWORD,
                                             ref intValue,
                                             Marshal.SizeOf(intValue));
                 if (intReturn != ERROR_SUCCESS)
+                {
+                    RegCloseKey(hkeyCurrent);
                     return false;
+                }
 
                 intReturn = RegCloseKey(hkeyCurrent);
                 if (intReturn != ERROR_SUCCESS)

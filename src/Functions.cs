@@ -305,7 +305,10 @@ namespace Identity_Lock_WM
                     } // end of the foreach loop
                 }
 
-                treeView1.Nodes.Add(RootNode);
+                if (empty == false)
+                {
+                    treeView1.Nodes.Add(RootNode);
+                }
 
                 listView.FullRowSelect = true;
 
@@ -318,6 +321,7 @@ namespace Identity_Lock_WM
             // in case an error is thrown, show it
             catch (Exception err)
             {
+                treeView1.EndUpdate();
                 MessageBox.Show(err.Message);
             }
         } // end of PopulateListView
@@ -379,7 +383,10 @@ namespace Identity_Lock_WM
             rect.Width = panel.Width - 2;
 
             // draw rectangle
-            e.Graphics.DrawRectangle(new Pen(Color.Black), rect);
+            using (Pen pen = new Pen(Color.Black))
+            {
+                e.Graphics.DrawRectangle(pen, rect);
+            }
         }
 
         public static void SetPicBox(PictureBox picBoxIcon, int IconID)

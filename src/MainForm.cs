@@ -1077,6 +1077,7 @@ namespace Identity_Lock_WM
 				lblRecFld10.Show();
 				lblCtr = 0;
 			}
+			g.Dispose();
 
             // reposition Ok Button
             btnRecOk.Location = new Point(fctrW * 91, fctrH * (190 - (step * yLbl)));

@@ -128,7 +128,7 @@ namespace Identity_Lock_WM
             // 
             // timerAcct
             // 
-            this.timerAcct.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timerAcct.Tick += new System.EventHandler(this.timerAcct_Tick);
             // 
             // AddAcctType
             // 

@@ -78,7 +78,7 @@ namespace Identity_Lock_WM
             timerAcct.Interval = Global.Instance.TmrLen;
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void timerAcct_Tick(object sender, EventArgs e)
         {
             // Ends the entire application, not only this form.
             Application.Exit();

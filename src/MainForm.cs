@@ -347,7 +347,7 @@ namespace Identity_Lock_WM
             menuItem1.Enabled = true;
         }
 
-		private void listView1_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void listViewRecs_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			timerMain.Interval = Global.Instance.TmrLen;		
 			setRecordPanel(RecordsView.list);
@@ -1956,7 +1956,7 @@ namespace Identity_Lock_WM
             this.listViewRecs.Size = new System.Drawing.Size(240, 265);
             this.listViewRecs.TabIndex = 21;
             this.listViewRecs.View = System.Windows.Forms.View.Details;
-            this.listViewRecs.SelectedIndexChanged += new System.EventHandler(this.listView1_SelectedIndexChanged);
+            this.listViewRecs.SelectedIndexChanged += new System.EventHandler(this.listViewRecs_SelectedIndexChanged);
             this.listViewRecs.KeyUp += new System.Windows.Forms.KeyEventHandler(this.listViewRecs_KeyUp);
             // 
             // toolBarButton8

@@ -317,7 +317,7 @@ namespace Identity_Lock_WM
             this.btnColorsCancel.Size = new System.Drawing.Size(55, 23);
             this.btnColorsCancel.TabIndex = 0;
             this.btnColorsCancel.Text = "Cancel";
-            this.btnColorsCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            this.btnColorsCancel.Click += new System.EventHandler(this.btnColorsCancel_Click);
             // 
             // BtnColorsOK
             // 

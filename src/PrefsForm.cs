@@ -352,7 +352,7 @@ namespace Identity_Lock_WM
             ActiveButton = string.Empty;
         }
 
-        private void btnCancel_Click(object sender, EventArgs e)
+        private void btnColorsCancel_Click(object sender, EventArgs e)
         {
             timerPref.Interval = Global.Instance.TmrLen;
             panelColors.Hide();

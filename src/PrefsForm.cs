@@ -11,7 +11,7 @@ namespace Identity_Lock_WM
         private string _activeButton;
         private Color m_pnlLoginColorARGB;
         private Color m_pnlRecordColorARGB;
-        private int intSelColorARBG;
+        private int intSelColorARGB;
         private bool Changed;
         private bool m_MsgBoxShown;
         private MainForm m_Form;
@@ -73,16 +73,16 @@ namespace Identity_Lock_WM
             {
                 if (intTimerDelay < 0)
                 {
-                    comboBoxDelay.SelectedIndex = (0);
+                    comboBoxDelay.SelectedIndex = 0;
                 }
                 else
                 {
-                    comboBoxDelay.SelectedIndex = (intTimerDelay);
+                    comboBoxDelay.SelectedIndex = intTimerDelay;
                 }
             }
             else
             {
-                comboBoxDelay.SelectedIndex = (0);
+                comboBoxDelay.SelectedIndex = 0;
             }
 
 
@@ -339,11 +339,11 @@ namespace Identity_Lock_WM
             switch (ActiveButton)
             {
                 case "PanelColor":
-                    m_pnlLoginColorARGB = Color.FromArgb(intSelColorARBG);
+                    m_pnlLoginColorARGB = Color.FromArgb(intSelColorARGB);
                     this.btnPanelColor.BackColor = this.m_pnlLoginColorARGB;
                     break;
                 case "RecordColor":
-                    m_pnlRecordColorARGB = Color.FromArgb(intSelColorARBG);
+                    m_pnlRecordColorARGB = Color.FromArgb(intSelColorARGB);
                     this.btnRecordColor.BackColor = this.m_pnlRecordColorARGB;
                     break;
             }
@@ -459,7 +459,7 @@ namespace Identity_Lock_WM
         {
             timerPref.Interval = Global.Instance.TmrLen;
             ResetColorBtns();
-            intSelColorARBG = picBtn.BackColor.ToArgb();
+            intSelColorARGB = picBtn.BackColor.ToArgb();
             picBtn.Enabled = false;
             picBtn.BackColor = Color.Black;
         }
@@ -547,51 +547,51 @@ namespace Identity_Lock_WM
         {
             if (Microsoft.WindowsCE.Forms.SystemSettings.ScreenOrientation == Microsoft.WindowsCE.Forms.ScreenOrientation.Angle0)
             {
-                int xt100 = this.Width / 240;
-                int yt100 = this.Height / 268;
+                int fctrWid = this.Width / 240;
+                int fctrHght = this.Height / 268;
 
-                pictureBox1.Location = new System.Drawing.Point(0, yt100);
-                panelCategory.Location = new System.Drawing.Point(xt100 * 8, yt100 * 34);
-                panelCategory.Size = new System.Drawing.Size(xt100 * 224, yt100 * 117);
+                pictureBox1.Location = new System.Drawing.Point(0, fctrHght);
+                panelCategory.Location = new System.Drawing.Point(fctrWid * 8, fctrHght * 34);
+                panelCategory.Size = new System.Drawing.Size(fctrWid * 224, fctrHght * 117);
 
-                panelColors.Location = new System.Drawing.Point(xt100 * 16, yt100 * 179);
-                btnPanelColor.Location = new System.Drawing.Point(xt100 * 4, yt100 * 159);
-                btnRecordColor.Location = new System.Drawing.Point(xt100 * 119, yt100 * 159);
-                labelLoginPnlColor.Location = new System.Drawing.Point(xt100 * 30, yt100 * 161);
-                labelLblRecPnlColor.Location = new System.Drawing.Point(xt100 * 145, yt100 * 161);
+                panelColors.Location = new System.Drawing.Point(fctrWid * 16, fctrHght * 179);
+                btnPanelColor.Location = new System.Drawing.Point(fctrWid * 4, fctrHght * 159);
+                btnRecordColor.Location = new System.Drawing.Point(fctrWid * 119, fctrHght * 159);
+                labelLoginPnlColor.Location = new System.Drawing.Point(fctrWid * 30, fctrHght * 161);
+                labelLblRecPnlColor.Location = new System.Drawing.Point(fctrWid * 145, fctrHght * 161);
 
-                comboBoxDelay.Location = new System.Drawing.Point(xt100 * 4, yt100 * 191);
-                lblIdleTime.Location = new System.Drawing.Point(xt100 * 110, yt100 * 191);
+                comboBoxDelay.Location = new System.Drawing.Point(fctrWid * 4, fctrHght * 191);
+                lblIdleTime.Location = new System.Drawing.Point(fctrWid * 110, fctrHght * 191);
 
-                txtBoxCat.Location = new System.Drawing.Point(xt100 * 5, yt100 * 93);
-                btnCatAdd.Location = new System.Drawing.Point(xt100 * 155, yt100 * 92);
-                btnCatDel.Location = new System.Drawing.Point(xt100 * 155, yt100 * 37);
-                btnCatUpd.Location = new System.Drawing.Point(xt100 * 155, yt100 * 64);
-                lstBoxCat.Size = new System.Drawing.Size(xt100 * 134, yt100 * 86);
+                txtBoxCat.Location = new System.Drawing.Point(fctrWid * 5, fctrHght * 93);
+                btnCatAdd.Location = new System.Drawing.Point(fctrWid * 155, fctrHght * 92);
+                btnCatDel.Location = new System.Drawing.Point(fctrWid * 155, fctrHght * 37);
+                btnCatUpd.Location = new System.Drawing.Point(fctrWid * 155, fctrHght * 64);
+                lstBoxCat.Size = new System.Drawing.Size(fctrWid * 134, fctrHght * 86);
             }
             else
             {
-                int xl100 = this.Width / 320;
-                int yl100 = this.Height / 188;
+                int fctrWid = this.Width / 320;
+                int fctrHght = this.Height / 188;
 
-                pictureBox1.Location = new System.Drawing.Point(xl100 * 40, yl100);
-                panelCategory.Location = new System.Drawing.Point(0, yl100 * 31);
-                panelCategory.Size = new System.Drawing.Size(xl100 * 320, yl100 * 85);
+                pictureBox1.Location = new System.Drawing.Point(fctrWid * 40, fctrHght);
+                panelCategory.Location = new System.Drawing.Point(0, fctrHght * 31);
+                panelCategory.Size = new System.Drawing.Size(fctrWid * 320, fctrHght * 85);
 
-                panelColors.Location = new System.Drawing.Point(xl100 * 56, yl100 * 60);
-                btnPanelColor.Location = new System.Drawing.Point(xl100 * 9, yl100 * 162);
-                btnRecordColor.Location = new System.Drawing.Point(xl100 * 155, yl100 * 162);
-                labelLoginPnlColor.Location = new System.Drawing.Point(xl100 * 35, yl100 * 164);
-                labelLblRecPnlColor.Location = new System.Drawing.Point(xl100 * 181, yl100 * 164);
+                panelColors.Location = new System.Drawing.Point(fctrWid * 56, fctrHght * 60);
+                btnPanelColor.Location = new System.Drawing.Point(fctrWid * 9, fctrHght * 162);
+                btnRecordColor.Location = new System.Drawing.Point(fctrWid * 155, fctrHght * 162);
+                labelLoginPnlColor.Location = new System.Drawing.Point(fctrWid * 35, fctrHght * 164);
+                labelLblRecPnlColor.Location = new System.Drawing.Point(fctrWid * 181, fctrHght * 164);
 
-                comboBoxDelay.Location = new System.Drawing.Point(xl100 * 9, yl100 * 130);
-                lblIdleTime.Location = new System.Drawing.Point(xl100 * 115, yl100 * 130);
+                comboBoxDelay.Location = new System.Drawing.Point(fctrWid * 9, fctrHght * 130);
+                lblIdleTime.Location = new System.Drawing.Point(fctrWid * 115, fctrHght * 130);
 
-                txtBoxCat.Location = new System.Drawing.Point(xl100 * 155, yl100 * 5);
-                btnCatAdd.Location = new System.Drawing.Point(xl100 * 229, yl100 * 31);
-                btnCatDel.Location = new System.Drawing.Point(xl100 * 155, yl100 * 31);
-                btnCatUpd.Location = new System.Drawing.Point(xl100 * 155, yl100 * 58);
-                lstBoxCat.Size = new System.Drawing.Size(xl100 * 134, yl100 * 72);
+                txtBoxCat.Location = new System.Drawing.Point(fctrWid * 155, fctrHght * 5);
+                btnCatAdd.Location = new System.Drawing.Point(fctrWid * 229, fctrHght * 31);
+                btnCatDel.Location = new System.Drawing.Point(fctrWid * 155, fctrHght * 31);
+                btnCatUpd.Location = new System.Drawing.Point(fctrWid * 155, fctrHght * 58);
+                lstBoxCat.Size = new System.Drawing.Size(fctrWid * 134, fctrHght * 72);
             }
         }
 

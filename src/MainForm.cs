@@ -181,36 +181,36 @@ namespace Identity_Lock_WM
 			labelBuild.Text = "Identity Locker WM Professional";
 			
 			// Get BG colors for labels
-            int colorVal = 0;
+            int regValue = 0;
 			WinReg registry = new WinReg();
-			registry.GetValue("b7_89qann_p_ierB", "LoginColor", ref colorVal);
-			if(colorVal == 0)
+			registry.GetValue("b7_89qann_p_ierB", "LoginColor", ref regValue);
+			if(regValue == 0)
 			{
 				Global.Instance.PnlLoginColor = Color.DarkKhaki.ToArgb();
 			}
 			else
 			{
-				Global.Instance.PnlLoginColor = colorVal;
+				Global.Instance.PnlLoginColor = regValue;
 			}
 			panelLogin.BackColor = Color.FromArgb(Global.Instance.PnlLoginColor);
 			panelNewUser.BackColor = Color.FromArgb(Global.Instance.PnlLoginColor);
 
-			colorVal = 0;
-			registry.GetValue("b7_89qann_p_ierB", "RecordColor", ref colorVal);
-			if(colorVal == 0)
+			regValue = 0;
+			registry.GetValue("b7_89qann_p_ierB", "RecordColor", ref regValue);
+			if(regValue == 0)
 			{
 				Global.Instance.PnlRecordColor = Color.Gainsboro.ToArgb();
 			}
 			else
 			{
-				Global.Instance.PnlRecordColor = colorVal;
+				Global.Instance.PnlRecordColor = regValue;
 			}
 			pnlRecInfo.BackColor = Color.FromArgb(Global.Instance.PnlRecordColor);
 		
 
-				colorVal = 0;
-				registry.GetValue("b7_89qann_p_ierB", "ListStyle", ref colorVal);
-				if(colorVal == 0)
+				regValue = 0;
+				registry.GetValue("b7_89qann_p_ierB", "ListStyle", ref regValue);
+				if(regValue == 0)
 				{
 					Global.Instance.ListViewStyle = Global.RecViewStyle.details;
 					toolBar1.Buttons[4].ImageIndex = 5;
@@ -225,9 +225,9 @@ namespace Identity_Lock_WM
 				toolBarButton4.Enabled = false;		// ditto
 
 			// inactivity timeout
-            colorVal = 0;
-            registry.GetValue("b7_89qann_p_ierB", "Ddx", ref colorVal);
-			switch (colorVal)
+            regValue = 0;
+            registry.GetValue("b7_89qann_p_ierB", "Ddx", ref regValue);
+			switch (regValue)
 			{
 				case 0:
 					Global.Instance.TmrLen = 15000;	//15"s
@@ -400,7 +400,7 @@ namespace Identity_Lock_WM
 				case 4:
 					//flip recViews
                     WinReg registry = new WinReg();
-                    int iX = 0;
+                    int listStyle = 0;
 					timerMain.Interval = Global.Instance.TmrLen;		
 					if (Global.Instance.ListViewStyle == Global.RecViewStyle.details)
 					{
@@ -408,7 +408,7 @@ namespace Identity_Lock_WM
 						listViewRecs.Hide();
 						treeView1.Show();
 						toolBar1.Buttons[4].ImageIndex = 4;
-						iX = 1;
+						listStyle = 1;
 					}
 					else if (Global.Instance.ListViewStyle == Global.RecViewStyle.tree)
 					{
@@ -416,9 +416,9 @@ namespace Identity_Lock_WM
 						listViewRecs.Show();
 						treeView1.Hide();
 						toolBar1.Buttons[4].ImageIndex = 5;
-						iX = 0;
+						listStyle = 0;
 					}
-                    registry.SetValue("b7_89qann_p_ierB", "ListStyle", iX);
+                    registry.SetValue("b7_89qann_p_ierB", "ListStyle", listStyle);
 					break;
 				case 5:	// password gen
 					timerMain.Enabled = false;
@@ -454,7 +454,6 @@ namespace Identity_Lock_WM
 				Record rcd;
 				for(int i = 0; i < Global.mAllRecs.Count; i++)
 				{
-					rcd = new Record();
 					rcd = (Record)Global.mAllRecs[i];
 					if(rcd.UniqueID == Global.Instance.SelectedID)
 					{
@@ -826,7 +825,6 @@ namespace Identity_Lock_WM
 				}
 				if( selIdx >= 0) 
 				{
-					singleRec = new Record();
 					singleRec = (Record)Global.mListRecsArray[selIdx];
 					FillRecordPanel();
 					ToolBarEnableFull();
@@ -854,7 +852,6 @@ namespace Identity_Lock_WM
 						// dont need to search for it;
 						if(rec.UniqueID == selIdx.ToString())
 						{	
-							singleRec = new Record();
 							singleRec = rec;
 							FillRecordPanel();
 							ToolBarEnableFull();

@@ -185,41 +185,17 @@ namespace Identity_Lock_WM
             // clear treeview (of all items)
             treeView1.Nodes.Clear();
 
-            // initialize the listview column headers
-            ColumnHeader ch_Acct_Type = new ColumnHeader();
-            ColumnHeader ch_Acct_Name = new ColumnHeader();
-            ColumnHeader ch_Username = new ColumnHeader();
-            ColumnHeader ch_Password = new ColumnHeader();
-            ColumnHeader ch_Field5 = new ColumnHeader();
-            ColumnHeader ch_Field6 = new ColumnHeader();
-            ColumnHeader ch_Field7 = new ColumnHeader();
-            ColumnHeader ch_Field8 = new ColumnHeader();
-            ColumnHeader ch_Field9 = new ColumnHeader();
-            ColumnHeader ch_Field10 = new ColumnHeader();
-
-            // set the heading to a given string
-            ch_Acct_Type.Text = "Acct Type";
-            ch_Acct_Name.Text = "Acct Name";
-            ch_Username.Text = "Username";
-            ch_Password.Text = "Password/PIN";
-            ch_Field5.Text = "Phone";
-            ch_Field6.Text = "Field 6";
-            ch_Field7.Text = "Field 7";
-            ch_Field8.Text = "Field 8";
-            ch_Field9.Text = "Field 9";
-            ch_Field10.Text = "Field 10";
-
             // set the columns width as percent of the width
-            listView.Columns.Add(ch_Acct_Type.Text,     (Global.Instance.FactorWidth * 80),  HorizontalAlignment.Left);
-            listView.Columns.Add(ch_Acct_Name.Text,     (Global.Instance.FactorWidth * 73),  HorizontalAlignment.Left);
-            listView.Columns.Add(ch_Username.Text,      (Global.Instance.FactorWidth * 70),  HorizontalAlignment.Left);
-            listView.Columns.Add(ch_Password.Text,      (Global.Instance.FactorWidth * 70),  HorizontalAlignment.Left);
-            listView.Columns.Add(ch_Field5.Text,        (Global.Instance.FactorWidth * 70),  HorizontalAlignment.Left);
-            listView.Columns.Add(ch_Field6.Text,        (Global.Instance.FactorWidth * 60),  HorizontalAlignment.Left);
-            listView.Columns.Add(ch_Field7.Text,        (Global.Instance.FactorWidth * 60),  HorizontalAlignment.Left);
-            listView.Columns.Add(ch_Field8.Text,        (Global.Instance.FactorWidth * 60),  HorizontalAlignment.Left);
-            listView.Columns.Add(ch_Field9.Text,        (Global.Instance.FactorWidth * 60),  HorizontalAlignment.Left);
-            listView.Columns.Add(ch_Field10.Text,       (Global.Instance.FactorWidth * 60),  HorizontalAlignment.Left);
+            listView.Columns.Add("Acct Type", Global.Instance.FactorWidth * 80, HorizontalAlignment.Left);
+            listView.Columns.Add("Acct Name", Global.Instance.FactorWidth * 73, HorizontalAlignment.Left);
+            listView.Columns.Add("Username", Global.Instance.FactorWidth * 70, HorizontalAlignment.Left);
+            listView.Columns.Add("Password/PIN", Global.Instance.FactorWidth * 70, HorizontalAlignment.Left);
+            listView.Columns.Add("Phone", Global.Instance.FactorWidth * 70, HorizontalAlignment.Left);
+            listView.Columns.Add("Field 6", Global.Instance.FactorWidth * 60, HorizontalAlignment.Left);
+            listView.Columns.Add("Field 7", Global.Instance.FactorWidth * 60, HorizontalAlignment.Left);
+            listView.Columns.Add("Field 8", Global.Instance.FactorWidth * 60, HorizontalAlignment.Left);
+            listView.Columns.Add("Field 9", Global.Instance.FactorWidth * 60, HorizontalAlignment.Left);
+            listView.Columns.Add("Field 10", Global.Instance.FactorWidth * 60, HorizontalAlignment.Left);
 
             // set the filepath to open
 			string filePath = CST.GetFilePath(Global.Instance.CurrentUser + ".pwv");
@@ -243,7 +219,7 @@ namespace Identity_Lock_WM
             {
                 // initialize the root and child nodes
                 TreeNode RootNode = new TreeNode();
-                TreeNode ChildNode = new TreeNode();
+                TreeNode ChildNode;
 
                 // load the blowfish 'Identity Locker' file
 				BlowLoadDataFromFile(filePath, Global.Instance.CurUserKey, out bInvalidPwd);

@@ -16,8 +16,6 @@ namespace Identity_Lock_WM
         {
             InitializeComponent();
             this.timerAcct.Enabled = true;
-            // Global.Instance.TmrLen is the same value every handler below uses to restart the
-            // countdown.
             this.timerAcct.Interval = Global.Instance.TmrLen;
 
             pictureBox1.Image = Identity_Lock_WM.Properties.Resources.IdentityLogo;
@@ -30,7 +28,6 @@ namespace Identity_Lock_WM
         {
             timerAcct.Interval = Global.Instance.TmrLen;
 
-            // Only the exact empty string is refused; a name made only of spaces passes this test.
             if (txtBoxAddAcct.Text == "")
             {
                 MessageBox.Show("Category names cannot be blank",
@@ -71,8 +68,6 @@ namespace Identity_Lock_WM
 
         private void menuItemPaste_Click(object sender, EventArgs e)
         {
-            // The clipboard contents are read here and passed to Functions.paste along with the
-            // target text box.
             IDataObject d = Clipboard.GetDataObject();
             Functions.paste(d, txtBoxAddAcct);
             timerAcct.Interval = Global.Instance.TmrLen;
@@ -80,7 +75,6 @@ namespace Identity_Lock_WM
 
         private void timerAcct_Tick(object sender, EventArgs e)
         {
-            // Ends the entire application, not only this form.
             Application.Exit();
         }
 

@@ -2,9 +2,7 @@
  * Holds the app's session state in one shared object. A private constructor and the static
  * readonly Instance make Global.Instance the only instance. Per-session values such as user, login
  * flag, selected record, view style and scaling factors are instance properties reached through
- * Instance. The record and image lists are static fields reached through the class itself. Every
- * property is a plain getter and setter with no checks, so any caller may overwrite any value at
- * any time.
+ * Instance. The record and image lists are static fields reached through the class itself.
  */
 namespace Identity_Lock_WM
 {
@@ -14,14 +12,8 @@ namespace Identity_Lock_WM
     public class Global
     {
         private bool _OrientPort;
-        /// <summary>
-        /// Nothing here creates these ArrayLists, so each stays null until some caller assigns it.
-        /// </summary>
         public  static ArrayList mAllRecs;
         public  static ArrayList mCategoryArray;
-        /// <summary>
-        /// Starts as details, because that is the enum's first member and so value 0.
-        /// </summary>
         private RecViewStyle _listViewStyle;
         public  static ArrayList mListRecsArray;
         public  static ArrayList mRegArray;
@@ -34,25 +26,13 @@ namespace Identity_Lock_WM
         private int _pnlLoginColor;
         private int _pnlRecordColor;
         private Form _curForm;
-        /// <summary>
-        /// Both scaling factors start at 0 and stay 0 until a caller sets them.
-        /// </summary>
         private int _factorWidth;
         private int _factorHeight;
-        /// <summary>
-        /// Created once when the class is first used; all instance state lives in this one object.
-        /// </summary>
         public static readonly Global Instance = new Global();
-        /// <summary>
-        /// These ImageLists also stay null until assigned elsewhere.
-        /// </summary>
         public static ImageList imagesUpSmall;
         public static ImageList imagesUpLarge;
         public static ImageList imagesUpXLarge;
 
-        /// <summary>
-        /// Kept empty and private so code outside this class cannot make a second instance.
-        /// </summary>
         private Global()
         {
         }
@@ -129,9 +109,6 @@ namespace Identity_Lock_WM
             }
         }
 
-        /// <summary>
-        /// Starts false, and only changes when a caller sets it.
-        /// </summary>
         public bool LoggedIn
         {
             get
@@ -216,10 +193,6 @@ namespace Identity_Lock_WM
             }
         }
 
-        /// <summary>
-        /// details must stay first: moving it would change the view style that _listViewStyle
-        /// starts with.
-        /// </summary>
         public enum RecViewStyle
         {
             details,

@@ -188,7 +188,6 @@ namespace Identity_Lock_WM
 
         private void timerNewRec_Tick(object sender, EventArgs e)
         {
-            // Ends the entire application, not only this form.
             Application.Exit();
         }
 

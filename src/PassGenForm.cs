@@ -116,7 +116,6 @@ namespace Identity_Lock_WM
 
         private void timerPassGen_Tick(object sender, EventArgs e)
         {
-            // Ends the entire application, not only this form.
             Application.Exit();
         }
 

@@ -19,23 +19,12 @@ namespace Identity_Lock_WM.Forms
 		
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.MainMenu mainMenu1;
-		/// <summary>
-		/// All six controls are children of this panel, so moving or hiding it moves or hides them
-		/// together.
-		/// </summary>
 		private System.Windows.Forms.Panel panelRegister;
 
 		private System.Windows.Forms.Button btnDemo;
 		private System.Windows.Forms.Label lblReg;
 		private System.Windows.Forms.Label lblRegID;
-		/// <summary>
-		/// This is the only child not set invisible, so it shows its designer text at first.
-		/// </summary>
 		private System.Windows.Forms.Label lblOwnerName;
-		/// <summary>
-		/// The prompt is stored as real Text, so reading Text before the user edits returns that
-		/// prompt.
-		/// </summary>
 		private System.Windows.Forms.TextBox txtBoxReg;
 		private System.Windows.Forms.Button btnReg;
 
@@ -76,8 +65,6 @@ namespace Identity_Lock_WM.Forms
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
-			// Only an explicit Dispose call releases the container; a finalizer pass skips it but
-			// still reaches base.Dispose.
 			if( disposing )
 			{
 				if (components != null) 

@@ -9,8 +9,6 @@ namespace Identity_Lock_WM
         
         #region Preferences Form Code
         private string _activeButton;
-        private Color m_pnlLoginColorARGB;
-        private Color m_pnlRecordColorARGB;
         private int intSelColorARGB;
         private bool Changed;
         private bool m_MsgBoxShown;
@@ -339,12 +337,10 @@ namespace Identity_Lock_WM
             switch (ActiveButton)
             {
                 case "PanelColor":
-                    m_pnlLoginColorARGB = Color.FromArgb(intSelColorARGB);
-                    this.btnPanelColor.BackColor = this.m_pnlLoginColorARGB;
+                    this.btnPanelColor.BackColor = Color.FromArgb(intSelColorARGB);
                     break;
                 case "RecordColor":
-                    m_pnlRecordColorARGB = Color.FromArgb(intSelColorARGB);
-                    this.btnRecordColor.BackColor = this.m_pnlRecordColorARGB;
+                    this.btnRecordColor.BackColor = Color.FromArgb(intSelColorARGB);
                     break;
             }
             panelColors.Hide();

@@ -20,7 +20,6 @@ namespace Identity_Lock_WM
 	{
         private const String m_EncryptKey = "ENCRYPTION_KEY_PLACEHOLDER";
         private const String m_xmlNodeCatAttr = "Tqv3oQxz";
-        private const String m_RegDecryptKey = "REGISTRY_KEY_PLACEHOLDER";
 
         public static int JALTARIA_DATA_MASK = 0x0E3321A8;
 
